@@ -1,0 +1,25 @@
+// Stand-in for Autodesk.Revit.DB.Curve and Line: a bound curve with its two end points.
+namespace Autodesk.Revit.DB
+{
+    public abstract partial class Curve
+    {
+        private readonly XYZ[] _ends;
+
+        protected Curve(XYZ start, XYZ end)
+        {
+            _ends = new[] { start, end };
+        }
+
+        public XYZ GetEndPoint(int index) => _ends[index];
+        public virtual double Length => _ends[0].DistanceTo(_ends[1]);
+    }
+
+    public partial class Line : Curve
+    {
+        private Line(XYZ start, XYZ end) : base(start, end) { }
+
+        public static Line CreateBound(XYZ start, XYZ end) => new Line(start, end);
+
+        public XYZ Direction => (GetEndPoint(1) - GetEndPoint(0)).Normalize();
+    }
+}
