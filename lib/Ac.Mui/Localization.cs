@@ -75,7 +75,8 @@ namespace Ac.Mui
                 return null;
             }
             var table = Tables.GetOrAdd(assembly, FindTable);
-            return table?.GetString(key, CultureInfo.GetCultureInfo(Language));
+            var culture = _language == null ? CultureInfo.CurrentUICulture : CultureInfo.GetCultureInfo(_language);
+            return table?.GetString(key, culture);
         }
 
         private static ResourceManager FindTable(Assembly assembly)

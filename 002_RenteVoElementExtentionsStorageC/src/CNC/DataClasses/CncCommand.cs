@@ -5,10 +5,6 @@ namespace RenteVo.ElementExtentions.StorageClasses.CNC.DataClasses
     /// </summary>
     public enum CncCommand
     {
-        None,
-        Cut,
-        Drill,
-        Mill,
-        Mark
+        None
     }
 }

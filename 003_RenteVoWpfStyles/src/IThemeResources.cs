@@ -1,0 +1,9 @@
+namespace RenteVo.Wpf.Styles
+{
+	/// <summary>
+	/// Resources of one theme
+	/// </summary>
+	public interface IThemeResources
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace RenteVo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+/// <summary>
+/// An element whose geometry has been parsed.
+/// </summary>
+public interface IParsedElement
+{
+}

@@ -1,0 +1,8 @@
+namespace RenteVo.GeometryAnalyzer.Models;
+
+/// <summary>
+/// A cut found on an element.
+/// </summary>
+public class CutInfo
+{
+}
