@@ -1,0 +1,9 @@
+namespace RenteVo.Wpf.Common
+{
+    /// <summary>
+    /// Created by RenteVo.Wpf.Preload.Preloader so that this library is loaded ahead of first use.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
