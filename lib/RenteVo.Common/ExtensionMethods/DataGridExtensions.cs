@@ -8,8 +8,8 @@ namespace RenteVo.Common.ExtensionMethods
     {
         /// <summary>
         /// For a letter or digit key, selects and scrolls to the next row (after the selected one,
-        /// wrapping round) whose text in the first displayed column (else the item's own text) starts with that character.
-        /// Other keys are ignored.
+        /// wrapping round) whose text in the first displayed column (else the item's own text)
+        /// starts with that character. Other keys are ignored.
         /// </summary>
         public static void SelectRowByKeyPress(this DataGrid dataGrid, Key key)
         {
