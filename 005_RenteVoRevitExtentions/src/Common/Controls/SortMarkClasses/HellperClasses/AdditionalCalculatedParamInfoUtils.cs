@@ -1,5 +1,4 @@
 using RenteVo.BimCore.Models.Parameters;
-using RenteVo.ElementExtentions;
 using static RenteVo.Revit.Extentions.Utilities.TranslationUtilities;
 
 // ReSharper disable once CheckNamespace
