@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RenteVo.Common.ValueProviders.Implementations;
-using RenteVo.ElementExtentions;
 using RenteVo.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using RenteVo.Revit.FramingDimensioning.DataAccess.Repositories;
 using Autodesk.Revit.DB;
