@@ -75,7 +75,11 @@ namespace Ac.Mui
                 return null;
             }
             var table = Tables.GetOrAdd(assembly, FindTable);
-            return table?.GetString(key, CultureInfo.GetCultureInfo(Language));
+            // The current UI culture is used as it is: its two-letter code ("iv" when invariant) may name no culture.
+            var culture = Language == CultureInfo.CurrentUICulture.TwoLetterISOLanguageName
+                ? CultureInfo.CurrentUICulture
+                : CultureInfo.GetCultureInfo(Language);
+            return table?.GetString(key, culture);
         }
 
         private static ResourceManager FindTable(Assembly assembly)
