@@ -15,18 +15,14 @@ namespace Autodesk.Revit.DB
     {
         Continue = 0,
         ProceedWithRollBack = 1,
-        ProceedWithCommit = 2,
-        WaitForUserInput = 3,
     }
 
     public enum FailureResolutionType
     {
-        Invalid = -1,
         Default = 0,
         DeleteElements = 1,
         UnlockConstraints = 2,
         DetachElements = 3,
-        SetValue = 4,
     }
 
     public partial class FailureDefinitionId

@@ -6,8 +6,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class Reference
     {
-        public Reference(Element element) : this(element, null) { }
-
         public Reference(Element element, XYZ globalPoint)
         {
             ElementId = element?.Id ?? ElementId.InvalidElementId;

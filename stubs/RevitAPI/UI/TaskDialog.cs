@@ -5,7 +5,6 @@ namespace Autodesk.Revit.UI
 {
     public enum TaskDialogResult
     {
-        None = 0,
         Close = 8,
     }
 
