@@ -1,5 +1,5 @@
 // Stand-in for Autodesk.Revit.DB.ExtensibleStorage.Entity: field values of one schema (by GUID),
-// stored on an element.
+// stored on an element and read back with Element.GetEntity(schema GUID).
 using System;
 using System.Collections.Generic;
 
