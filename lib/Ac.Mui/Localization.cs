@@ -75,7 +75,10 @@ namespace Ac.Mui
                 return null;
             }
             var table = Tables.GetOrAdd(assembly, FindTable);
-            var culture = _language == null ? CultureInfo.CurrentUICulture : CultureInfo.GetCultureInfo(_language);
+            // The current UI culture is used as it is: its two-letter code ("iv" when invariant) may name no culture.
+            var culture = Language == CultureInfo.CurrentUICulture.TwoLetterISOLanguageName
+                ? CultureInfo.CurrentUICulture
+                : CultureInfo.GetCultureInfo(Language);
             return table?.GetString(key, culture);
         }
 
