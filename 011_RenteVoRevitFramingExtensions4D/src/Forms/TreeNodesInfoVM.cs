@@ -12,6 +12,7 @@ using RenteVo.Revit.FramingExtensions4D.Forms.CommonSettings;
 using RenteVo.Revit.FramingExtensions4D.Forms.TreeNodes;
 using RenteVo.Wpf.Extensions.ObservableCollections;
 using Autodesk.Revit.DB.Structure;
+using DefaultConfig = RenteVo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using NameIRuleParameterProviderExtended = RenteVo.Revit.FramingExtensions4D.Forms.CommonSettings.RuleParametersProvider.NameIRuleParameterProviderExtended;
 
 
