@@ -76,8 +76,7 @@ namespace RenteVo.Tests
             try
             {
                 Ac.Mui.Localization.Language = "en";
-                var end = new PointEndFacesTab(new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Add),
-                    new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Remove), new WeakFunc<bool>(owner.CanAdd), new WeakFunc<bool>(owner.CanRemoveTab));
+                var end = TabOf(owner);
                 Ac.Mui.Localization.Language = "de";
                 var side = new PointSideFacesTab(null, null, null, null);
 
@@ -106,12 +105,10 @@ namespace RenteVo.Tests
             }
         }
 
-        private static PointEndFacesTab TabOfCollectedOwner()
-        {
-            var owner = new TabOwner();
-            return new PointEndFacesTab(new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Add),
-                new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Remove), new WeakFunc<bool>(owner.CanAdd), new WeakFunc<bool>(owner.CanRemoveTab));
-        }
+        private static PointEndFacesTab TabOf(TabOwner owner) => new(new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Add),
+            new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Remove), new WeakFunc<bool>(owner.CanAdd), new WeakFunc<bool>(owner.CanRemoveTab));
+
+        private static PointEndFacesTab TabOfCollectedOwner() => TabOf(new TabOwner());
 
         [Fact]
         public void FloorRoofWallAndSteelLayouts()
