@@ -17,6 +17,9 @@ using RenteVo.Wpf.Extensions.EventsHandlers.WeakAction;
 using RenteVo.Wpf.Extensions.ObservableCollections;
 using Xunit;
 
+// Tests of several parts set the same static state (Localization.Language, GLOBAL_SETTINGS).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RenteVo.Tests
 {
     public class Part011FormsTests
