@@ -5,6 +5,7 @@ using RenteVo.CommonControls.UI.DisplayModel;
 using RenteVo.Common.Model;
 using RenteVo.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 
 namespace RenteVo.Revit.FramingExtensions4D.Classes.Mark;
 

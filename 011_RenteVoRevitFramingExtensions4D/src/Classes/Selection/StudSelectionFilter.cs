@@ -3,7 +3,6 @@ using System.Linq;
 using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
-using RenteVo.Revit.FramingExtensions4D.Classes.Attributes;
 using RenteVo.Utilities.Extensions;
 namespace RenteVo.Revit.FramingExtensions4D.Classes.Selection
 {

@@ -1,23 +1,8 @@
 using Autodesk.Revit.DB;
-using RenteVo.Revit.FramingExtensions4D.Classes.Dimensioning.Parameters;
-using RenteVo.Revit.FramingExtensions4D.Classes.Interfaces;
 using RenteVo.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins;
 using RenteVo.Revit.FramingExtensions4D.Classes.Mark;
 using Autodesk.Revit.DB.Structure;
 using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses;
-using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses.GeometryObjects;
-using RenteVo.Revit.FramingExtensions4D.Classes.Dimensioning;
-using RenteVo.Revit.FramingExtensions4D.Classes.Geometry;
-using RenteVo.Revit.FramingExtensions4D.Classes.HostObject.Walls;
-using RenteVo.Revit.FramingExtensions4D.Classes.Materials;
-using RenteVo.Revit.FramingExtensions4D.Classes.MirroredNogging.Extra;
-using RenteVo.Revit.FramingExtensions4D.Classes.Nogging;
-using RenteVo.Revit.FramingExtensions4D.Classes.PostCreation;
-using RenteVo.Revit.FramingExtensions4D.Classes.Schedules.FramingCalcs;
-using RenteVo.Revit.FramingExtensions4D.Classes.UserSelection;
-using RenteVo.Revit.FramingExtensions4D.ClassesStatic;
-using RenteVo.Revit.FramingExtensions4D.ClassesStatic.PostCreation;
-using RenteVo.Revit.FramingExtensions4D.Settings;
 
 namespace RenteVo.Revit.FramingExtensions4D.Classes.Framing.Nogging
 {

@@ -2,8 +2,6 @@ using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses;
 using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses.OpeningsClasses;
 using RenteVo.Revit.FramingExtensions4D.Classes.Framing.FramingServices;
-using RenteVo.Revit.FramingExtensions4D.Classes.Services.ElementClasses;
-using RenteVo.Revit.FramingExtensions4D.Classes.Services.GetFrameElement.FetchSettings;
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
 
@@ -16,7 +14,6 @@ namespace RenteVo.Revit.FramingExtensions4D.Classes.Framing.Nogging
     {
         private readonly FramingHost _frameHost;
         private readonly TotalFrame _frame;
-        private TwoArrayNoggingsManager _twoArrayManager;
 
         //------------------------------------------------------------------------------//
 

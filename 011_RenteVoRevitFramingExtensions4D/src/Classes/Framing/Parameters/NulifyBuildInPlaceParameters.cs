@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses;
 using RenteVo.Revit.FramingExtensions4D.Classes.Mark;
-using RenteVo.Revit.FramingExtensions4D.Classes.Services.GetFrameElement;
 using RenteVo.Revit.FramingExtensions4D.Classes.Utils;
 using RenteVo.Utilities;
 using Autodesk.Revit.DB;
