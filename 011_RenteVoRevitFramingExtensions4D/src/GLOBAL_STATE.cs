@@ -1,20 +1,20 @@
 using Ac.Mui;
-using Autodesk.Revit.DB;
+using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses;
 using Autodesk.Revit.DB.Structure;
 
 namespace RenteVo.Revit.FramingExtensions4D
 {
     /// <summary>
-    /// What the running tool works on: the host category and the structural material.
+    /// What the running tool works on: the kind of host and the structural material.
     /// </summary>
     public static class GLOBAL_STATE
     {
-        public static BuiltInCategory CurrentHostCategory { get; set; } = BuiltInCategory.OST_Walls;
+        public static FrameHostType CurrentFrameHostType { get; set; } = FrameHostType.WallFrame;
         public static StructuralMaterialType CurrentStructuralMaterialType { get; set; } = StructuralMaterialType.Wood;
 
         public static StructuralMaterialType GetCurrentStructuralMaterialType() => CurrentStructuralMaterialType;
 
-        public static bool IsRoof() => CurrentHostCategory == BuiltInCategory.OST_Roofs;
+        public static bool IsRoof() => CurrentFrameHostType == FrameHostType.RoofFrame;
 
         /// <summary>
         /// The concrete tool is the one that works on concrete or precast concrete.
@@ -25,10 +25,10 @@ namespace RenteVo.Revit.FramingExtensions4D
         /// <summary>
         /// Localized name of the current host: wall, floor or roof.
         /// </summary>
-        public static string GetFrameHostString() => CurrentHostCategory switch
+        public static string GetFrameHostString() => CurrentFrameHostType switch
         {
-            BuiltInCategory.OST_Roofs => Localization.GetString("globalCaptionRoof", "Roof"),
-            BuiltInCategory.OST_Floors => Localization.GetString("globalCaptionFloor", "Floor"),
+            FrameHostType.RoofFrame => Localization.GetString("globalCaptionRoof", "Roof"),
+            FrameHostType.FloorFrame => Localization.GetString("globalCaptionFloor", "Floor"),
             _ => Localization.GetString("globalCaptionWall", "Wall"),
         };
     }

@@ -32,17 +32,22 @@ namespace RenteVo.CommonControls.UI
             get => AvailableItems?.FirstOrDefault(x => EqualityComparer<T>.Default.Equals(x.Value, CurrentItem));
             set
             {
-                if (value == null)
-                    return;
-                CurrentItem = value.Value;
-                OnPropertyChanged();
+                if (value != null)
+                    CurrentItem = value.Value;
             }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected void OnPropertyChanged([CallerMemberName] string propertyName = null) =>
+        /// <summary>
+        /// A change of CurrentItem also tells that SelectedItem changed.
+        /// </summary>
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            if (propertyName == nameof(CurrentItem))
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedItem)));
+        }
 
         protected bool SetProperty<TValue>(ref TValue field, TValue value, [CallerMemberName] string propertyName = null)
         {
