@@ -14,6 +14,7 @@ namespace RenteVo.Revit.FramingExtensions4D.Classes.Framing.Nogging
     {
         private readonly FramingHost _frameHost;
         private readonly TotalFrame _frame;
+        private TwoArrayNoggingsManager _twoArrayManager;
 
         //------------------------------------------------------------------------------//
 

@@ -1,0 +1,9 @@
+namespace RenteVo.Revit.FramingExtensions4D.Classes.Framing.Nogging
+{
+    /// <summary>
+    /// Manages noggings laid in two arrays.
+    /// </summary>
+    public class TwoArrayNoggingsManager
+    {
+    }
+}
