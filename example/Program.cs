@@ -1,8 +1,15 @@
 using System;
 using System.Linq;
+using Ac.Revit.Framing4D.UI.ViewModels;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 using RenteVo.ElementExtentions.StorageClasses;
 using RenteVo.Geometry;
+using RenteVo.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
+using RenteVo.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
+using RenteVo.Revit.FramingDimensioning.DataAccess.Repositories;
+using RenteVo.Revit.FramingExtensions4D.Classes.DataClasses;
+using RenteVo.Revit.FramingExtensions4D.Forms;
 using RenteVo.SplitExtentions.HelperClasses;
 
 namespace RenteVo.Example
@@ -29,6 +36,16 @@ namespace RenteVo.Example
                 Line.CreateBound(XYZ.Zero, new XYZ(0, 10, 0)),
             };
             Console.WriteLine("Distinct lines: " + lines.Distinct(new LineComparer()).Count() + " of " + lines.Length);
+
+            var uiDoc = new UIDocument(doc) { ActiveView = new View(doc) };
+            var rule = new ElementMeasureRule { DimensionType = new DimensionType(doc) };
+            var beam = new Element(doc) { Location = new LocationCurve(Line.CreateBound(XYZ.Zero, new XYZ(12, 0, 0))) };
+            var dimension = new SingleElementMeasurerGeneric(new DocumentContainer(uiDoc), rule, new DimensionTypesRepository(doc), null)
+                .Measure(beam).Single();
+            Console.WriteLine("Beam dimension: " + dimension.Value);
+
+            Console.WriteLine("No configuration: " + FrameConfigurationBase.GetNone().Name);
+            Console.WriteLine("Floor opening preview: " + new TreeNodesInfoVM(FrameHostType.FloorFrame).OpeningFraming.PreviewResourceImage);
 
             Console.WriteLine("Description: " + new LocalizedAttributeSplitExtensions("labelIdentityData", "Identity", "<", ">").Description);
         }

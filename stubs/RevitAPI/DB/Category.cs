@@ -20,9 +20,5 @@ namespace Autodesk.Revit.DB
         OST_StructuralColumns = -2001330,
         OST_GenericModel = -2000151,
         OST_Walls = -2000011,
-        OST_Floors = -2000032,
-        OST_Roofs = -2000035,
-        OST_Parts = -2000269,
-        OST_Dimensions = -2000260,
     }
 }

@@ -25,7 +25,5 @@ namespace Autodesk.Revit.DB
 
         public Element GetElement(string uniqueId) =>
             _elements.Values.FirstOrDefault(e => e.UniqueId == uniqueId);
-
-        public void Delete(ElementId id) => _elements.Remove(id);
     }
 }

@@ -47,10 +47,4 @@ namespace Autodesk.Revit.DB
         public LocationCurve(Curve curve) { Curve = curve; }
         public Curve Curve { get; set; }
     }
-
-    public partial class LocationPoint : Location
-    {
-        public LocationPoint(XYZ point) { Point = point; }
-        public XYZ Point { get; set; }
-    }
 }

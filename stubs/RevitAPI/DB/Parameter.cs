@@ -41,7 +41,6 @@ namespace Autodesk.Revit.DB
         public double AsDouble() => _value is double d ? d : 0;
         public int AsInteger() => _value is int i ? i : 0;
         public ElementId AsElementId() => _value as ElementId ?? ElementId.InvalidElementId;
-        public string AsValueString() => _value?.ToString();
 
         private bool Store(StorageType type, object value)
         {

@@ -1,14 +1,12 @@
-// Stand-in for Autodesk.Revit.DB.Transaction, TransactionStatus, FailureHandlingOptions, FailureMessage
-// and Document.PostFailure: on commit the failures posted meanwhile go to the preprocessor, which
-// may roll the transaction back.
+// Stand-in for Autodesk.Revit.DB.Transaction, TransactionStatus and FailureHandlingOptions: one open
+// transaction at a time per document, with the failures preprocessor set in its options. No failures
+// are raised here, so a started transaction always commits.
 using System;
-using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
     public enum TransactionStatus
     {
-        Uninitialized = 0,
         Started = 1,
         RolledBack = 2,
         Committed = 3,
@@ -16,22 +14,13 @@ namespace Autodesk.Revit.DB
 
     public partial class FailureHandlingOptions
     {
-        private IFailuresPreprocessor _preprocessor;
+        internal IFailuresPreprocessor Preprocessor { get; private set; }
 
         public FailureHandlingOptions SetFailuresPreprocessor(IFailuresPreprocessor preprocessor)
         {
-            _preprocessor = preprocessor;
+            Preprocessor = preprocessor;
             return this;
         }
-
-        public IFailuresPreprocessor GetFailuresPreprocessor() => _preprocessor;
-    }
-
-    public partial class FailureMessage
-    {
-        public FailureMessage(FailureDefinitionId id) { Id = id; }
-
-        public FailureDefinitionId Id { get; }
     }
 
     public partial class Document
@@ -39,22 +28,13 @@ namespace Autodesk.Revit.DB
         internal Transaction OpenTransaction { get; set; }
 
         public bool IsModifiable => OpenTransaction != null;
-
-        public void PostFailure(FailureMessage message)
-        {
-            if (OpenTransaction == null)
-            {
-                throw new InvalidOperationException("The document is not modifiable.");
-            }
-            OpenTransaction.Failures.Add(new FailureMessageAccessor(message.Id));
-        }
     }
 
     public partial class Transaction : IDisposable
     {
         private readonly Document _document;
         private FailureHandlingOptions _options = new FailureHandlingOptions();
-        private TransactionStatus _status = TransactionStatus.Uninitialized;
+        private bool _started;
 
         public Transaction(Document document, string name)
         {
@@ -63,10 +43,6 @@ namespace Autodesk.Revit.DB
         }
 
         public string Name { get; }
-        internal List<FailureMessageAccessor> Failures { get; } = new List<FailureMessageAccessor>();
-
-        public TransactionStatus GetStatus() => _status;
-        public bool HasStarted() => _status == TransactionStatus.Started;
 
         public FailureHandlingOptions GetFailureHandlingOptions() => _options;
         public void SetFailureHandlingOptions(FailureHandlingOptions options) => _options = options;
@@ -78,38 +54,29 @@ namespace Autodesk.Revit.DB
                 throw new InvalidOperationException("Another transaction is open.");
             }
             _document.OpenTransaction = this;
-            return _status = TransactionStatus.Started;
+            _started = true;
+            return TransactionStatus.Started;
         }
 
-        public TransactionStatus Commit()
+        public TransactionStatus Commit() => End(TransactionStatus.Committed);
+
+        public void Dispose()
         {
-            var preprocessor = _options.GetFailuresPreprocessor();
-            var result = Failures.Count == 0 || preprocessor == null
-                ? FailureProcessingResult.Continue
-                : preprocessor.PreprocessFailures(new FailuresAccessor(Name, Failures));
-            return End(result == FailureProcessingResult.ProceedWithRollBack
-                ? TransactionStatus.RolledBack
-                : TransactionStatus.Committed);
+            if (_started)
+            {
+                End(TransactionStatus.RolledBack);
+            }
         }
-
-        public TransactionStatus RollBack() => End(TransactionStatus.RolledBack);
 
         private TransactionStatus End(TransactionStatus status)
         {
-            if (_status != TransactionStatus.Started)
+            if (!_started)
             {
                 throw new InvalidOperationException("The transaction has not started.");
             }
             _document.OpenTransaction = null;
-            return _status = status;
-        }
-
-        public void Dispose()
-        {
-            if (_status == TransactionStatus.Started)
-            {
-                RollBack();
-            }
+            _started = false;
+            return status;
         }
     }
 }

@@ -17,7 +17,6 @@ namespace Autodesk.Revit.DB
 
         public static XYZ Zero => new XYZ(0, 0, 0);
         public static XYZ BasisX => new XYZ(1, 0, 0);
-        public static XYZ BasisY => new XYZ(0, 1, 0);
         public static XYZ BasisZ => new XYZ(0, 0, 1);
 
         public double X { get; }
@@ -34,9 +33,6 @@ namespace Autodesk.Revit.DB
         public double GetLength() => Math.Sqrt(X * X + Y * Y + Z * Z);
         public double DistanceTo(XYZ other) => (this - other).GetLength();
         public double DotProduct(XYZ other) => X * other.X + Y * other.Y + Z * other.Z;
-
-        public XYZ CrossProduct(XYZ o) =>
-            new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
 
         public XYZ Normalize() => this / GetLength();
 

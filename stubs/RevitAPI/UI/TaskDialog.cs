@@ -3,22 +3,16 @@ using System.Collections.Generic;
 
 namespace Autodesk.Revit.UI
 {
-    public enum TaskDialogResult
-    {
-        Close = 8,
-    }
-
     public partial class TaskDialog
     {
         public static List<KeyValuePair<string, string>> Shown { get; } = new List<KeyValuePair<string, string>>();
 
-        public static TaskDialogResult Show(string title, string mainInstruction)
+        public static void Show(string title, string mainInstruction)
         {
             lock (Shown)
             {
                 Shown.Add(new KeyValuePair<string, string>(title, mainInstruction));
             }
-            return TaskDialogResult.Close;
         }
     }
 }

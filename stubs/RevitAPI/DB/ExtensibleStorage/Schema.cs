@@ -9,21 +9,17 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
     public enum AccessLevel
     {
         Public = 1,
-        Vendor = 2,
-        Application = 3,
     }
 
     public partial class Field
     {
-        internal Field(string fieldName, Type keyType, Type valueType)
+        internal Field(string fieldName, Type valueType)
         {
             FieldName = fieldName;
-            KeyType = keyType;
             ValueType = valueType;
         }
 
         public string FieldName { get; }
-        public Type KeyType { get; }
         public Type ValueType { get; }
         public string Documentation { get; internal set; }
     }
@@ -51,7 +47,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public AccessLevel ReadAccessLevel { get; }
         public AccessLevel WriteAccessLevel { get; }
 
-        public IList<Field> ListFields() => _fields.ToList();
         public Field GetField(string fieldName) => _fields.FirstOrDefault(f => f.FieldName == fieldName);
 
         public static Schema Lookup(Guid guid)
@@ -108,7 +103,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
 
         public FieldBuilder AddMapField(string fieldName, Type keyType, Type valueType)
         {
-            var builder = new FieldBuilder(new Field(fieldName, keyType, valueType));
+            var builder = new FieldBuilder(new Field(fieldName, valueType));
             Fields.Add(builder);
             return builder;
         }
