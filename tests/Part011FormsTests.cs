@@ -212,6 +212,7 @@ namespace RenteVo.Tests
             var batten = TreeNodesInfoVM.GetBattenInfo(FrameHostType.WallFrame);
 
             Assert.Equal("FloorWindowFraming_King_Studs", floor.GetPreviewImage("OpeningFraming", StudType.KingStud));
+            Assert.Equal("FloorWindowFraming", floor.GetPreviewImage("WindowFraming", StudType.NoggingStud));
             Assert.Equal("BattenWindowFraming_Sill", batten.GetPreviewImage("DoorFraming", StudType.SillStud));
             Assert.Equal("BattenOpeningFrame", batten.GetPreviewImage("DoorFraming", StudType.BottomTrimmerStud));
             Assert.Equal("LogBridging", TreeNodesInfoVM.GetLogInfo(FrameHostType.WallFrame).GetPreviewImage("Bridging", StudType.NoggingStud));

@@ -80,7 +80,7 @@ namespace RenteVo.Revit.FramingExtensions4D.Forms
 
         private TreeNodeInfoVM _windowFraming = new(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
             CoreConstants.TREE_RESOURCE_FOLDER_URL + "Window_Framing.png",
-            "WindowFraming", CoreConstants.TREE_RESOURCE_FOLDER_URL + "Window_Framing.png");
+            "WindowFraming", "WindowFraming");
 
         public TreeNodeInfoVM WindowFraming
         {
