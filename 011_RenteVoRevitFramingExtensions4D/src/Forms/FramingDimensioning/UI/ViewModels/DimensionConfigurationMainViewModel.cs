@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using RenteVo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 using RenteVo.Wpf.Extensions.Base;
 
@@ -14,6 +15,11 @@ public class DimensionConfigurationMainViewModel : ViewModelBase
     }
 
     public RelayCommand OkCommand { get; }
+
+    /// <summary>
+    /// The measure details in the order the user sets by dragging them in the list.
+    /// </summary>
+    public ObservableCollection<object> OrderedMeasureDetails { get; } = new();
 
     /// <summary>
     /// Called once by the window when it has loaded.
