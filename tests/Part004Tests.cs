@@ -48,6 +48,7 @@ namespace RenteVo.Tests
             var beam = new FamilyInstance(doc, symbol);
             beam.AddParameter(new Parameter("Mark", StorageType.String, "B1"));
             beam.AddParameter(new Parameter("Hidden", StorageType.Integer, 5));
+            _ = Schema.Lookup(DimensionSettingsPersister.SchemaGuid) ?? new SchemaBuilder(DimensionSettingsPersister.SchemaGuid).Finish();
             Dimension Dim(int? count)
             {
                 var d = doc.Create.NewDimension(null, Line.CreateBound(XYZ.Zero, XYZ.BasisX), new ReferenceArray(), null);

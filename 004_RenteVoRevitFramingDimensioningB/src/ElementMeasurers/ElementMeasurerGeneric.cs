@@ -40,8 +40,8 @@ namespace RenteVo.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
                 var start = locationCurve.Curve.GetEndPoint(0);
                 var end = locationCurve.Curve.GetEndPoint(1);
                 var references = new ReferenceArray();
-                references.Append(new Reference(element, start));
-                references.Append(new Reference(element, end));
+                references.Append(locationCurve.Curve.GetEndPointReference(0));
+                references.Append(locationCurve.Curve.GetEndPointReference(1));
                 result.Add(Dimensioner.CreateDimension(view, Line.CreateBound(start, end), references));
             }
 

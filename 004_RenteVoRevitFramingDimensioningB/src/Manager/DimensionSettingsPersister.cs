@@ -1,5 +1,6 @@
 using System;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.ExtensibleStorage;
 using RenteVo.Common.ValueProviders.Interfaces;
 
 namespace RenteVo.Revit.FramingDimensioning.BusinessLogic.Manager
@@ -13,11 +14,17 @@ namespace RenteVo.Revit.FramingDimensioning.BusinessLogic.Manager
         public const string TotalMeasuredElementWithoutTotalField = "TotalMeasuredElementWithoutTotal";
 
         /// <summary>
-        /// Null when the dimension holds no settings.
+        /// Null when the schema is not registered or the dimension holds no settings.
         /// </summary>
         public MeasurementSettingsFromDimensionConfig Provide(Element dimension)
         {
-            var entity = dimension.GetEntity(SchemaGuid);
+            var schema = Schema.Lookup(SchemaGuid);
+            if (schema == null)
+            {
+                return null;
+            }
+
+            var entity = dimension.GetEntity(schema);
             if (!entity.IsValid())
             {
                 return null;

@@ -1,4 +1,5 @@
-// Stand-in for Autodesk.Revit.DB.Curve and Line: a bound curve with its two end points.
+// Stand-in for Autodesk.Revit.DB.Curve and Line: a bound curve with its two end points, and the
+// element it is the location of, once it is set as one.
 namespace Autodesk.Revit.DB
 {
     public abstract partial class Curve
@@ -10,7 +11,14 @@ namespace Autodesk.Revit.DB
             _ends = new[] { start, end };
         }
 
+        internal Element Element { get; set; }
+
         public XYZ GetEndPoint(int index) => _ends[index];
+
+        /// <summary>
+        /// A reference to the end point, of the element the curve locates (none when it locates no element).
+        /// </summary>
+        public Reference GetEndPointReference(int index) => new Reference(Element, _ends[index]);
         public virtual double Length => _ends[0].DistanceTo(_ends[1]);
     }
 

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB
             return id;
         }
 
-        public IEnumerable<Element> Elements => _elements.Values;
+        internal IEnumerable<Element> Elements => _elements.Values;
 
         public Element GetElement(ElementId id) =>
             id != null && _elements.TryGetValue(id, out var element) ? element : null;

@@ -22,7 +22,23 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; set; }
         public virtual string Name { get; set; }
         public Category Category { get; set; }
-        public Location Location { get; set; }
+        private Location _location;
+
+        /// <summary>
+        /// Setting a location curve makes the curve's end references this element's.
+        /// </summary>
+        public Location Location
+        {
+            get => _location;
+            set
+            {
+                _location = value;
+                if (value is LocationCurve locationCurve && locationCurve.Curve != null)
+                {
+                    locationCurve.Curve.Element = this;
+                }
+            }
+        }
         public IList<Parameter> Parameters => _parameters;
 
         public Parameter AddParameter(Parameter parameter)

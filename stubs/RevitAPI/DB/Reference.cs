@@ -1,12 +1,12 @@
 // Stand-in for Autodesk.Revit.DB.Reference and ReferenceArray: a point of an element that a
-// dimension can measure to.
+// dimension can measure to, made by Curve.GetEndPointReference.
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
     public partial class Reference
     {
-        public Reference(Element element, XYZ globalPoint)
+        internal Reference(Element element, XYZ globalPoint)
         {
             ElementId = element?.Id ?? ElementId.InvalidElementId;
             GlobalPoint = globalPoint;

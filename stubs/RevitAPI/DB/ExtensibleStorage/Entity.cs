@@ -1,5 +1,5 @@
 // Stand-in for Autodesk.Revit.DB.ExtensibleStorage.Entity: field values of one schema (by GUID),
-// stored on an element and read back with Element.GetEntity(schema GUID).
+// stored on an element and read back with Element.GetEntity(schema).
 using System;
 using System.Collections.Generic;
 
@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// The entity stored for the schema, or an invalid one when none is.
         /// </summary>
-        public Entity GetEntity(Guid schemaGuid) =>
-            _entities.TryGetValue(schemaGuid, out var entity) ? entity : new Entity();
+        public Entity GetEntity(Schema schema) =>
+            _entities.TryGetValue(schema.GUID, out var entity) ? entity : new Entity();
     }
 }

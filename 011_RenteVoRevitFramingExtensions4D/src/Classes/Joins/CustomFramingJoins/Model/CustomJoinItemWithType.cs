@@ -44,7 +44,7 @@ public class CustomJoinItemTypeDefinition
     public FamilySymbol GetSymbol(Document doc, double layerWidth)
     {
         var depth = IsDepthDefinedByExternalSources ? layerWidth : Depth;
-        return doc.Elements.OfType<FamilySymbol>().FirstOrDefault(s => s.FamilyName == FamilyName
+        return new FilteredElementCollector(doc).OfClass(typeof(FamilySymbol)).Cast<FamilySymbol>().FirstOrDefault(s => s.FamilyName == FamilyName
             && DoubleUtilities.IsDoublesEqual(s.LookupParameter("Width")?.AsDouble() ?? double.NaN, Width)
             && DoubleUtilities.IsDoublesEqual(s.LookupParameter("Depth")?.AsDouble() ?? double.NaN, depth));
     }
