@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using RenteVo.CommonControls.UI.DisplayModel;
 
 namespace RenteVo.CommonControls.UI
 {
     /// <summary>
-    /// A combo box over the items offered; the selected item stands for CurrentItem.
+    /// A combo box over the items offered, with the item chosen as CurrentItem.
     /// </summary>
     public class ComboBoxVm<T> : INotifyPropertyChanged
     {
@@ -27,26 +26,11 @@ namespace RenteVo.CommonControls.UI
             set => SetProperty(ref _currentItem, value);
         }
 
-        public DisplayModel<T> SelectedItem
-        {
-            get => AvailableItems?.FirstOrDefault(x => EqualityComparer<T>.Default.Equals(x.Value, CurrentItem));
-            set
-            {
-                if (value != null)
-                    CurrentItem = value.Value;
-            }
-        }
-
         public event PropertyChangedEventHandler PropertyChanged;
 
-        /// <summary>
-        /// A change of CurrentItem also tells that SelectedItem changed.
-        /// </summary>
         protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-            if (propertyName == nameof(CurrentItem))
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedItem)));
         }
 
         protected bool SetProperty<TValue>(ref TValue field, TValue value, [CallerMemberName] string propertyName = null)
