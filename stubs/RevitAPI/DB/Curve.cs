@@ -19,6 +19,7 @@ namespace Autodesk.Revit.DB
         /// A reference to the end point, of the element the curve locates (none when it locates no element).
         /// </summary>
         public Reference GetEndPointReference(int index) => new Reference(Element, _ends[index]);
+
         public virtual double Length => _ends[0].DistanceTo(_ends[1]);
     }
 

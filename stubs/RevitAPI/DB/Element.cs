@@ -9,6 +9,7 @@ namespace Autodesk.Revit.DB
     public partial class Element
     {
         private readonly List<Parameter> _parameters = new List<Parameter>();
+        private Location _location;
 
         public Element(Document document)
         {
@@ -22,7 +23,6 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; set; }
         public virtual string Name { get; set; }
         public Category Category { get; set; }
-        private Location _location;
 
         /// <summary>
         /// Setting a location curve makes the curve's end references this element's.
@@ -39,6 +39,7 @@ namespace Autodesk.Revit.DB
                 }
             }
         }
+
         public IList<Parameter> Parameters => _parameters;
 
         public Parameter AddParameter(Parameter parameter)
