@@ -150,14 +150,26 @@ public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
         CurtainWallCenterlineIsInCoreLayer = curtainWallCenterlineIsInCoreLayer;
         FrameHostType = frameHostType;
         // Requests a 256×256 preview, which is then scaled down to a 32×32 bitmap source.
-        // PreviewImage stays null when no preview is returned.
-        var previewBitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
+        // PreviewImage stays null when no preview is returned. The bitmap and its GDI handle are
+        // released once the bitmap source is made.
+        using var previewBitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
         if (previewBitmap != null)
         {
-            PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(previewBitmap.GetHbitmap(), IntPtr.Zero,
-                System.Windows.Int32Rect.Empty,
-                System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(32, 32)
-            );
+            var hBitmap = previewBitmap.GetHbitmap();
+            try
+            {
+                PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero,
+                    System.Windows.Int32Rect.Empty,
+                    System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(32, 32)
+                );
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
         }
     }
+
+    [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
 }
