@@ -49,10 +49,10 @@ namespace RenteVo.BimTreeCore.UI.Grouping
             viewModelBase.CloseView();
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
             // WPF throws here unless the window was opened with ShowDialog.
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

@@ -44,9 +44,9 @@ namespace RenteVo.BimTreeCore.UI.ParametersSelection
             viewModelBase.CloseView();
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase)DataContext).Close -= CloseView;
             // This still passes through ViewClosing, so CanClose can cancel it.
             Close();
