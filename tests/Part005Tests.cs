@@ -16,7 +16,7 @@ namespace RenteVo.Tests
         private static FailureProcessingResult Preprocess(FailureDefinitionId id, int attempts)
         {
             var message = new FailureMessageAccessor(id);
-            var accessor = new FailuresAccessor("Replace", new[] { message });
+            var accessor = new FailuresAccessor(new[] { message });
             for (var i = 0; i < attempts; i++)
             {
                 message.SetCurrentResolutionType(FailureResolutionType.DeleteElements + i);

@@ -8,10 +8,7 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        var failures = new List<FailureResolutionType>();
-        var failureMessagesAccessor = new List<FailureMessageAccessor>();
         IList<FailureMessageAccessor> fmas = failuresAccessor.GetFailureMessages();
-        string transactionName = failuresAccessor.GetTransactionName();
         foreach (FailureMessageAccessor fma in fmas)
         {
             // Three or more resolution attempts on any message roll back the whole transaction,

@@ -64,16 +64,12 @@ namespace Autodesk.Revit.DB
 
     public partial class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly List<FailureMessageAccessor> _messages;
 
-        public FailuresAccessor(string transactionName, IEnumerable<FailureMessageAccessor> messages)
+        public FailuresAccessor(IEnumerable<FailureMessageAccessor> messages)
         {
-            _transactionName = transactionName;
             _messages = new List<FailureMessageAccessor>(messages);
         }
-
-        public string GetTransactionName() => _transactionName;
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages.AsReadOnly();
 
