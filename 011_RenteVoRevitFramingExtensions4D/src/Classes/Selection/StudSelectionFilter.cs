@@ -26,9 +26,8 @@ namespace RenteVo.Revit.FramingExtensions4D.Classes.Selection
                     {
                         return false;
                     }
-                    if (element is FamilyInstance)
+                    if (element is FamilyInstance fi)
                     {
-                        FamilyInstance fi = element as FamilyInstance;
                         // An exception while reading stud data rejects the element instead of
                         // ending the pick.
                         try

@@ -14,7 +14,7 @@ namespace RenteVo.Revit.FramingExtensions4D.Classes.Framing.Host
         /// </summary>
         public static CompoundStructureLayerInfo GetPartLayer(FramingHost frameHost)
         {
-            return GetPartLayer(frameHost, (Part)(object)frameHost.DirectFrameHost);
+            return GetPartLayer(frameHost, (Part)frameHost.DirectFrameHost);
         }
 
         public static CompoundStructureLayerInfo GetPartLayer(FramingHost frameHost, Part part)
