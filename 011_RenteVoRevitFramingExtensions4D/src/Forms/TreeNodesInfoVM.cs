@@ -316,9 +316,8 @@ namespace RenteVo.Revit.FramingExtensions4D.Forms
                 // The enum name becomes the icon folder. FloorFrame gives "FloorFrame\Noging.png",
                 // which is the same folder GetFloorInfo uses. Because this runs after the steel
                 // block, these folder icons replace the Bridging icons on floors and roofs.
-                var temp = ft.ToString();
-                _nogging.ResourceImage = $"{CoreConstants.TREE_RESOURCE_FOLDER_URL}{temp}\\Noging.png";
-                _nogging2.ResourceImage = $"{CoreConstants.TREE_RESOURCE_FOLDER_URL}{temp}\\ContinuousNoging.png";
+                _nogging.ResourceImage = $"{CoreConstants.TREE_RESOURCE_FOLDER_URL}{ft}\\Noging.png";
+                _nogging2.ResourceImage = $"{CoreConstants.TREE_RESOURCE_FOLDER_URL}{ft}\\ContinuousNoging.png";
             }
         }
         /// <summary>

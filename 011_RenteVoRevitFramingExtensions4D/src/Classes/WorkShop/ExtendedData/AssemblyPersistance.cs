@@ -48,8 +48,7 @@ namespace RenteVo.Revit.FramingExtensions4D.Classes.WorkShop.ExtendedData
         {
             try
             {
-                var schema = Autodesk.Revit.DB.ExtensibleStorage.Schema.Lookup(_schemaGuid);
-                return schema;  // Simply return the schema if found
+                return Autodesk.Revit.DB.ExtensibleStorage.Schema.Lookup(_schemaGuid);
             }
             catch (Exception)
             {
