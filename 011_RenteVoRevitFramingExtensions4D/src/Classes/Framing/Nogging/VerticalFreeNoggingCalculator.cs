@@ -44,9 +44,9 @@ namespace RenteVo.Revit.FramingExtensions4D.Classes.Framing.Nogging
                 {
                     // Only the free vertical nogging settings type produces lines; other settings
                     // types return an empty list.
-                    if (_frame.VerticalFreeNoggingManager.Settings.Settings is VerticalFreeNogingInfo vertAngleInfo)
+                    if (_frame.VerticalFreeNoggingManager.Settings.Settings is VerticalFreeNogingInfo verticalFreeNogingInfo)
                     {
-                        var settings = vertAngleInfo.Settings;
+                        var settings = verticalFreeNogingInfo.Settings;
                         // The shared settings object is mutated in place, so this flag stays false
                         // for later users too; lines are always built against inner openings, even
                         // built-in ones.
