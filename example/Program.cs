@@ -15,7 +15,7 @@ using RenteVo.SplitExtentions.HelperClasses;
 namespace RenteVo.Example
 {
     /// <summary>
-    /// Runs a few jobs on the Revit stand-in and prints what they return.
+    /// Uses a few of the libraries on the Revit stand-in and prints what they return.
     /// </summary>
     internal static class Program
     {
